@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="login.asmx.cs" Class="WebServiceAndFlash.login" %>
