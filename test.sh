@@ -1,8 +1,7 @@
 #!/bin/bash
-# Starts the service on loopback as `make run` does and checks its two web methods over SOAP.
-cd "$(dirname "$0")"
-fastcgi-mono-server4 /applications=/:src /socket=tcp:127.0.0.1:9000 & mono=$!
-nginx -p "$PWD/" -c nginx.conf -e stderr -g 'daemon off;' & web=$!
+# Run by `make test`: starts the service on loopback as `make run` does and checks its two web methods over SOAP.
+$HOST & mono=$!
+$PROXY & web=$!
 trap 'kill $mono $web' EXIT
 pass=0 fail=0
 check() # name, method, parameters, pattern the answer must hold
