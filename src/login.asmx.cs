@@ -9,6 +9,7 @@ namespace WebServiceAndFlash
   {
     private System.ComponentModel.IContainer components = null;
     private string[] aUsers = {"admin","nisse","kalle", "Demo"};
+    private string sAdminPassword = System.Web.Configuration.WebConfigurationManager.AppSettings["adminPassword"];
 
     public login()
     {
@@ -43,11 +44,11 @@ namespace WebServiceAndFlash
       oUsers theReturn = new oUsers();
       try
       {
-        if(sUsername.Equals("admin") && sPassword.Equals("admin"))
+        if(sUsername.Equals("admin") && sPassword.Equals(sAdminPassword))
         {
           theReturn.sEmail = "admin@administrator.example";
           theReturn.sName = "Adam";
-          theReturn.sPassword = "admin";
+          theReturn.sPassword = sAdminPassword;
           theReturn.sUsername = "admin";
         }
         else
