@@ -34,7 +34,7 @@ namespace WebServiceAndFlash
     #endregion
 
     // <summary>
-    // Checks the users login and if it succes the user infO is returned in the object
+    // Checks the users login and if it succeeds the user info is returned in the object
     // </summary>
     // <param name="sUsername">string Username</param>
     // <param name="sPassword">string Password</param>
